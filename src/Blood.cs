@@ -1,6 +1,111 @@
 using System;
 using System.Numerics;
 using System.Collections;
+public abstract class Base_BloodType {
+  protected Base_BloodType() { }
+}
+public class BloodType_AP : Base_BloodType {
+  public BloodType_AP() {
+  }
+  public override bool Equals(object other) {
+    BloodType_AP oth = other as BloodType_AP;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.AP";
+    return s;
+  }
+}
+public class BloodType_AN : Base_BloodType {
+  public BloodType_AN() {
+  }
+  public override bool Equals(object other) {
+    BloodType_AN oth = other as BloodType_AN;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.AN";
+    return s;
+  }
+}
+public class BloodType_BP : Base_BloodType {
+  public BloodType_BP() {
+  }
+  public override bool Equals(object other) {
+    BloodType_BP oth = other as BloodType_BP;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.BP";
+    return s;
+  }
+}
+public class BloodType_BN : Base_BloodType {
+  public BloodType_BN() {
+  }
+  public override bool Equals(object other) {
+    BloodType_BN oth = other as BloodType_BN;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.BN";
+    return s;
+  }
+}
+public class BloodType_ABP : Base_BloodType {
+  public BloodType_ABP() {
+  }
+  public override bool Equals(object other) {
+    BloodType_ABP oth = other as BloodType_ABP;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.ABP";
+    return s;
+  }
+}
+public class BloodType_ABN : Base_BloodType {
+  public BloodType_ABN() {
+  }
+  public override bool Equals(object other) {
+    BloodType_ABN oth = other as BloodType_ABN;
+    return (oth != null);
+  }
+  public override int GetHashCode() {
+    ulong hash = 5381;
+    hash = ((hash << 5) + hash);
+    return (int) hash;
+  }
+  public override string ToString() {
+    string s = "BloodType.ABN";
+    return s;
+  }
+}
 public class BloodType_OP : Base_BloodType {
   public BloodType_OP() {
   }
